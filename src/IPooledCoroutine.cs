@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Implementers supply one parameterless Compute method with no result.
+/// </summary>
+public interface IPooledCoroutine {
+    void Compute();
+}
