@@ -10,6 +10,20 @@ public enum EventTime
 }
 
 [Serializable]
+public class DataEnum<T> : Data<T>
+{
+    public string trigger;
+
+    public DataEnum() : base() { }
+}
+
+[Serializable]
+public class DataEnum_Object : DataEnum<GameObject>
+{
+    public DataEnum_Object() : base() { }
+}
+
+[Serializable]
 public class DataEnum_Source : DataEnum<AudioSource>
 {
     public DataEnum_Source() : base() { }

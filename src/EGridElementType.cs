@@ -1,6 +1,5 @@
 using UnityEngine;
 using MibeMex.MiraVia;
-using MibeMex.MiraVia.ConfigDatas;
 
 /// <summary>
 /// Values are implicit 0 to 2, so reordering changes the stored numbers.

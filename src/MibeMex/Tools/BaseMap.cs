@@ -1,0 +1,6 @@
+namespace MibeMex.Tools
+{
+    public abstract class BaseMap
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace MibeMex.Tools
+{
+    public interface IRules
+    {
+    }
+}
