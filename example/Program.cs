@@ -48,7 +48,7 @@ public static class Program
         GameActions.PlaySound(speaker, clips[1]);
         Console.WriteLine("PlaySound(one): " + speaker.clip.name + " playing=" + speaker.isPlaying);
         GameActions.PlaySound(speaker, clips);
-        Console.WriteLine("PlaySound(all): " + speaker.clip.name + " playing=" + speaker.isPlaying);
+        Console.WriteLine("PlaySound(all): one-shots=[" + string.Join(",", speaker.oneShots.ConvertAll(c => c.name)) + "]");
         GameActions.PlaySound(speaker, clips, true);
         Console.WriteLine("PlaySound(random): " + speaker.clip.name + " playing=" + speaker.isPlaying);
 

@@ -81,9 +81,11 @@ public abstract class GameActions
         }
         else
         {
+            // PlayOneShot layers every clip on the one source, so each one is heard.
             for (int i = 0; i < clip.Length; i++)
             {
-                PlaySound(s, clip[i]);
+                if (s != null && clip[i] != null)
+                    s.PlayOneShot(clip[i]);
             }
         }
     }

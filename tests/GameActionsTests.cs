@@ -55,15 +55,15 @@ public class GameActionsTests
     }
 
     [Fact]
-    public void PlaySound_InOrderEndsOnLastClipAndPlays()
+    public void PlaySound_InOrderPlaysEveryClip()
     {
         AudioSource source = new GameObject("speaker").AddComponent<AudioSource>();
-        AudioClip[] clips = { new AudioClip(), new AudioClip(), new AudioClip() };
+        AudioClip[] clips = { new AudioClip(), null, new AudioClip(), new AudioClip() };
 
         GameActions.PlaySound(source, clips);
+        GameActions.PlaySound(null, clips);
 
-        Assert.Same(clips[2], source.clip);
-        Assert.True(source.isPlaying);
+        Assert.Equal(new[] { clips[0], clips[2], clips[3] }, source.oneShots);
     }
 
     [Fact]

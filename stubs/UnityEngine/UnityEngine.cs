@@ -128,6 +128,16 @@ namespace UnityEngine
         {
             isPlaying = clip != null;
         }
+
+        /// <summary>
+        /// Every clip started with PlayOneShot, in order: the stand-in's way to read them back.
+        /// </summary>
+        public readonly List<AudioClip> oneShots = new List<AudioClip>();
+
+        public void PlayOneShot(AudioClip clip)
+        {
+            oneShots.Add(clip);
+        }
     }
 
     public class ParticleSystem : Component
