@@ -58,7 +58,7 @@ public abstract class GameActions
                 gm.SetActive(true);
             // A trigger is set only when an Animator exists and the object is active in the
             // hierarchy.
-            if (anim && anim && gm.activeInHierarchy)
+            if (anim && gm.activeInHierarchy)
             {
                 anim.SetTrigger(trigger);
             }
@@ -72,7 +72,7 @@ public abstract class GameActions
 
         if (random)
         {
-            if (clip != null && clip.Length > 0)
+            if (clip.Length > 0)
             {
                 // Integer Random.Range excludes its upper bound, so the index stays inside the
                 // array. An empty array plays nothing.
