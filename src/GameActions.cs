@@ -107,8 +107,8 @@ public abstract class GameActions
     {
         // This counts scaled game time, checked once per frame. A time of zero or less calls back
         // on the first step without yielding.
-        float temp = Time.time;
-        while (Time.time - temp < time)
+        float start = Time.time;
+        while (Time.time - start < time)
         {
             yield return null;
         }
@@ -117,8 +117,8 @@ public abstract class GameActions
     }
     public static IEnumerator Timer(float time, Action endCB = null)
     {
-        float temp = Time.time;
-        while (Time.time - temp < time)
+        float start = Time.time;
+        while (Time.time - start < time)
         {
             yield return null;
         }
@@ -170,20 +170,20 @@ public abstract class GameActions
     public static T[] GetComponentsHierarchy<T>(Transform from)
     {
         List<T> list = new List<T>();
-        T[] other;
+        T[] components;
         // Collects this node's components before each child subtree in order, including inactive
         // children.
-        other = from.GetComponents<T>();
+        components = from.GetComponents<T>();
 
-        if (other != null)
-            list.AddRange(other);
+        if (components != null)
+            list.AddRange(components);
 
         for (int i = 0; i < from.childCount; i++)
         {
             if (from.GetChild(i) != null)
             {
-                other = GetComponentsHierarchy<T>(from.GetChild(i));
-                list.AddRange(other);
+                components = GetComponentsHierarchy<T>(from.GetChild(i));
+                list.AddRange(components);
             }
         }
         return list.ToArray();
